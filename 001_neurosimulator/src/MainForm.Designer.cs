@@ -338,6 +338,7 @@ namespace neurosimulator
             // 
             // dgvCaptions
             // 
+            this.dgvCaptions.AllowUserToAddRows = false;
             this.dgvCaptions.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvCaptions.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvCaptions.Location = new System.Drawing.Point(3, 16);

@@ -180,6 +180,7 @@ namespace neurosimulator
             int num_inputs = (int)numInputs.Value;
             int num_outputs = (int)numOutputs.Value;
 
+            ReleaseCurrentCells();
             dgvTrain.Columns.Clear();
             dgvGeneralization.Columns.Clear();
             dgvValidation.Columns.Clear();
@@ -213,6 +214,7 @@ namespace neurosimulator
                 dgvOutputs.Columns.Add(colName, colCaption);
                 dgvCaptions.Columns.Add(colName, colCaption);
             }
+            dgvCaptions.Rows.Add();
 
             for (int i = 0; i < num_inputs; i++)
             {
@@ -229,6 +231,16 @@ namespace neurosimulator
 
         }
 
+        // Mono's DataGridView adds no new-row placeholder when its columns are rebuilt while the
+        // current cell sits on that row, so the current cells are released before a rebuild.
+        private void ReleaseCurrentCells()
+        {
+            foreach (DataGridView grid in new DataGridView[] { dgvTrain, dgvGeneralization, dgvValidation, dgvInputs, dgvOutputs })
+            {
+                grid.CurrentCell = null;
+            }
+        }
+
         private void UpdateCaptions()
         {
             int num_inputs = (int)numInputs.Value;
@@ -236,6 +248,7 @@ namespace neurosimulator
 
             // Rebuilding the columns drops every row, so all dataset contents are lost. This
             // matches the on-form warning to update captions before entering data.
+            ReleaseCurrentCells();
             dgvTrain.Columns.Clear();
             dgvGeneralization.Columns.Clear();
             dgvValidation.Columns.Clear();
@@ -503,6 +516,7 @@ namespace neurosimulator
             // rows
             int num_rows = Convert.ToInt32(nl[0].Attributes[0].InnerText);
             // column setup
+            ReleaseCurrentCells();
             dgvTrain.Columns.Clear();
             for (int i = 0; i < num_inputs; i++)
             {

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -18,6 +19,117 @@ namespace neurosimulator.Tests
                 }
                 Assert.Equal("Input0", driver.Grid("dgvInputs").Columns[0].Name);
                 Assert.Equal("Output0", driver.Grid("dgvOutputs").Columns[0].Name);
+            }
+        }
+        [Fact]
+        public void NewShowsTheTabsAndTheDefaultCaptionRow()
+        {
+            using (var driver = new MainFormDriver())
+            {
+                driver.Form.Show();
+                driver.Click("MnuNewClick");
+
+                Assert.Equal("noname00.nsm - Neuro simulator", driver.Form.Text);
+                Assert.True(driver.Get<TabControl>("tabControl1").Visible);
+                DataGridViewRow captions = driver.Grid("dgvCaptions").Rows[0];
+                Assert.Equal("Input 0", captions.Cells[0].FormattedValue);
+                Assert.Equal("Output 0", captions.Cells[1].FormattedValue);
+            }
+        }
+
+        [Fact]
+        public void LayoutChangeRebuildsEveryGridAndMarksTheDocumentModified()
+        {
+            using (var driver = new MainFormDriver())
+            {
+                driver.Click("MnuNewClick");
+                driver.Form.Show();
+                // A grid that has been on screen keeps its current cell on the new row.
+                driver.Get<TabControl>("tabControl1").SelectedIndex = 1;
+                Application.DoEvents();
+
+                driver.Get<NumericUpDown>("numInputs").Value = 2;
+                driver.Get<NumericUpDown>("numOutputs").Value = 2;
+
+                Assert.Equal("*noname00.nsm - Neuro simulator", driver.Form.Text);
+                foreach (string grid in new[] { "dgvTrain", "dgvGeneralization", "dgvValidation", "dgvCaptions" })
+                {
+                    Assert.Equal(4, driver.Grid(grid).Columns.Count);
+                    Assert.Equal("Output 1", driver.Grid(grid).Columns[3].HeaderText);
+                }
+                Assert.Equal(2, driver.Grid("dgvInputs").Columns.Count);
+                Assert.Equal(2, driver.Grid("dgvOutputs").Columns.Count);
+                Assert.Equal("Input 1", driver.Grid("dgvCaptions").Rows[0].Cells[1].FormattedValue);
+                Assert.Equal(0, driver.Grid("dgvTrain").NewRowIndex);
+            }
+        }
+
+        [Fact]
+        public void UpdatedCaptionsBecomeTheColumnHeaders()
+        {
+            using (var driver = new MainFormDriver())
+            {
+                driver.Grid("dgvCaptions").Rows[0].Cells[0].Value = "Speed";
+                driver.Grid("dgvCaptions").Rows[0].Cells[1].Value = "Distance";
+
+                driver.Click("BtnUpdateCaptionsClick");
+
+                foreach (string grid in new[] { "dgvTrain", "dgvGeneralization", "dgvValidation", "dgvInputs" })
+                {
+                    Assert.Equal("Speed", driver.Grid(grid).Columns[0].HeaderText);
+                }
+                Assert.Equal("Distance", driver.Grid("dgvTrain").Columns[1].HeaderText);
+                Assert.Equal("Distance", driver.Grid("dgvOutputs").Columns[0].HeaderText);
+            }
+        }
+
+        [Fact]
+        public void SavedDocumentOpensWithItsDataCaptionsAndSettings()
+        {
+            string path = Path.GetTempFileName();
+            try
+            {
+                using (var driver = new MainFormDriver())
+                {
+                    driver.Grid("dgvCaptions").Rows[0].Cells[0].Value = "Speed";
+                    driver.Click("BtnUpdateCaptionsClick");
+                    driver.AddRows("dgvTrain", new[] { "1", "2" }, new[] { "3,5", "4" });
+                    driver.AddRows("dgvValidation", new[] { "5", "6" });
+                    driver.Get<NumericUpDown>("numHidden").Value = 4;
+                    driver.Get<ComboBox>("cboActivationFunction").SelectedIndex = 2;
+                    driver.Get<NumericUpDown>("numAlpha").Value = 1.5m;
+                    driver.Get<CheckBox>("chkUseBias").Checked = true;
+                    driver.Get<NumericUpDown>("numMaxEpochs").Value = 500;
+                    driver.Get<TextBox>("txtDesiredError").Text = "0,05";
+                    driver.Call("SaveXML", path);
+                }
+
+                using (var driver = new MainFormDriver())
+                {
+                    driver.Click("MnuNewClick");
+                    driver.Form.Show();
+                    driver.Get<TabControl>("tabControl1").SelectedIndex = 1;
+                    Application.DoEvents();
+
+                    driver.Call("LoadXML", path);
+
+                    Assert.Equal("Speed", driver.Grid("dgvCaptions").Rows[0].Cells[0].FormattedValue);
+                    Assert.Equal("Speed", driver.Grid("dgvTrain").Columns[0].HeaderText);
+                    Assert.Equal(3, driver.Grid("dgvTrain").Rows.Count);
+                    Assert.Equal("3,5", driver.Grid("dgvTrain").Rows[1].Cells[0].FormattedValue);
+                    Assert.Equal(1, driver.Grid("dgvGeneralization").Rows.Count);
+                    Assert.Equal("6", driver.Grid("dgvValidation").Rows[0].Cells[1].FormattedValue);
+                    Assert.Equal(4, driver.Get<NumericUpDown>("numHidden").Value);
+                    Assert.Equal("bipolar sigmoid", driver.Get<ComboBox>("cboActivationFunction").Text);
+                    Assert.Equal(1.5m, driver.Get<NumericUpDown>("numAlpha").Value);
+                    Assert.True(driver.Get<CheckBox>("chkUseBias").Checked);
+                    Assert.Equal(500, driver.Get<NumericUpDown>("numMaxEpochs").Value);
+                    Assert.Equal("0,05", driver.Get<TextBox>("txtDesiredError").Text);
+                }
+            }
+            finally
+            {
+                File.Delete(path);
             }
         }
     }

@@ -1026,7 +1026,9 @@ namespace neurosimulator
             try
             {
                 // The inputs array is reused for every row. Each row writes into the matching row
-                // of dgvOutputs, which DgvInputsRowsAdded keeps in step with dgvInputs.
+                // of dgvOutputs, which DgvInputsRowsAdded keeps in step with dgvInputs; Mono raises
+                // no RowsAdded for rows the user types, so the counts are matched here as well.
+                dgvOutputs.RowCount = dgvInputs.RowCount;
                 for (int i = 0; i < numrows; i++)
                 {
                     for (int j = 0; j < inputs.Length; j++)

@@ -69,6 +69,23 @@ namespace neurosimulator.Tests
             }
         }
 
+        // Types a row into the grid's new row cell by cell, as a user does, so that the grid
+        // raises the events of a typed row rather than those of a row added in code.
+        public void TypeRow(string grid, params string[] values)
+        {
+            DataGridView view = Grid(grid);
+            int row = view.NewRowIndex;
+            for (int c = 0; c < values.Length; c++)
+            {
+                view.CurrentCell = view.Rows[row].Cells[c];
+                view.BeginEdit(true);
+                view.EditingControl.Text = values[c];
+                view.NotifyCurrentCellDirty(true);
+                view.EndEdit();
+            }
+            view.CurrentCell = view.Rows[view.NewRowIndex].Cells[0];
+        }
+
         private void AnswerMessageBoxes(object sender, EventArgs e)
         {
             foreach (Form open in new ArrayList(Application.OpenForms))

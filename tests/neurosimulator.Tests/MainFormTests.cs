@@ -1,4 +1,5 @@
 using System.IO;
+using neuralnet;
 using System.Windows.Forms;
 using Xunit;
 
@@ -130,6 +131,34 @@ namespace neurosimulator.Tests
             finally
             {
                 File.Delete(path);
+            }
+        }
+        [Fact]
+        public void CalculateWritesEachTypedRowsOutputsOnTheOriginalScale()
+        {
+            using (var driver = new MainFormDriver())
+            {
+                driver.Click("MnuNewClick");
+                driver.AddRows("dgvTrain", new[] { "10", "200" }, new[] { "-20", "100" });
+                driver.Click("BtnCreateNeuralNetworkClick");
+                driver.Call("SetupData");
+                driver.Form.Show();
+                driver.Get<TabControl>("tabControl1").SelectedIndex = 6;
+                Application.DoEvents();
+                driver.TypeRow("dgvInputs", "5");
+                driver.TypeRow("dgvInputs", "-15");
+
+                driver.Click("BtnCalculateClick");
+
+                NeuralNetwork network = driver.Get<NeuralNetwork>("network");
+                double[] inputs = { 5, -15 };
+                for (int i = 0; i < inputs.Length; i++)
+                {
+                    // Inputs are scaled by 0.8 / 20 (the largest input), outputs back by 200 / 0.8.
+                    double expected = network.Calculate(new[] { 0.8 * inputs[i] / 20 })[0] * 200 / 0.8;
+                    Assert.Equal(expected.ToString("#0.000000"), driver.Grid("dgvOutputs").Rows[i].Cells[0].Value);
+                }
+                Assert.Empty(driver.Messages);
             }
         }
     }

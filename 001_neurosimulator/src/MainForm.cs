@@ -840,7 +840,7 @@ namespace neurosimulator
 
         private void MnuExitClick(object sender, EventArgs e)
         {
-            Application.Exit();
+            Close();
         }
 
         private void BtnCreateNeuralNetworkClick(object sender, EventArgs e)

@@ -161,5 +161,30 @@ namespace neurosimulator.Tests
                 Assert.Empty(driver.Messages);
             }
         }
+        [Fact]
+        public void SettingsWrittenOnExitAreReadAtTheNextStart()
+        {
+            string config = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "neurosimulator.cfg");
+            try
+            {
+                using (var driver = new MainFormDriver())
+                {
+                    driver.Form.Show();
+                    driver.Get<NumericUpDown>("numIterationsBetweenReports").Value = 7;
+                    driver.Click("MnuExitClick");
+                    Assert.True(driver.Form.IsDisposed);
+                }
+
+                using (var driver = new MainFormDriver())
+                {
+                    driver.Form.Show();
+                    Assert.Equal(7, driver.Get<NumericUpDown>("numIterationsBetweenReports").Value);
+                }
+            }
+            finally
+            {
+                File.Delete(config);
+            }
+        }
     }
 }

@@ -876,6 +876,7 @@ namespace neurosimulator
             }
 
             network = new NeuralNetwork(num_inputs, num_hidden, num_outputs, function);
+            if (use_bias) network.Bias = 1;
 
             btnTrainNetwork.Visible = true;
             btnCalculate.Visible = true;

@@ -186,5 +186,31 @@ namespace neurosimulator.Tests
                 File.Delete(config);
             }
         }
+        [Fact]
+        public void CreatedNetworkUsesItsBiasWeightsOnlyWhenBiasIsChecked()
+        {
+            foreach (bool useBias in new[] { true, false })
+            {
+                using (var driver = new MainFormDriver())
+                {
+                    driver.Form.Show();
+                    driver.Click("MnuNewClick");
+                    driver.Get<TabControl>("tabControl1").SelectedIndex = 4;
+                    driver.Get<CheckBox>("chkUseBias").Checked = useBias;
+
+                    driver.Click("BtnCreateNeuralNetworkClick");
+
+                    NeuralNetwork network = driver.Get<NeuralNetwork>("network");
+                    Assert.True(driver.Get<Button>("btnTrainNetwork").Visible);
+                    Assert.True(driver.Get<ToolStripMenuItem>("mnuSaveTrainedNetwork").Enabled);
+                    double before = network.Calculate(new[] { 0.5 })[0];
+                    // The last row of each weight matrix belongs to the bias neuron.
+                    network.WeightsInputHidden[1, 0] += 1;
+                    network.WeightsHiddenOutput[network.NumHidden - 1, 0] += 1;
+                    double after = network.Calculate(new[] { 0.5 })[0];
+                    Assert.Equal(useBias, before != after);
+                }
+            }
+        }
     }
 }

@@ -950,6 +950,9 @@ namespace neurosimulator
                 {
                     MessageBox.Show("Error on training data", "Training error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     logger.WriteError("Error on training data", ee.Message);
+                    // No training ran, so the button is reset as OnTrainDone does.
+                    inLearningProgress = false;
+                    btnTrainNetwork.Text = "Train";
                 }
             }
             else

@@ -339,6 +339,7 @@ namespace neurosimulator.Tests
                     driver.Click("BtnTrainNetworkClick");
 
                     Assert.Equal(new[] { "Error on training data" }, driver.Messages);
+                    Assert.Equal("Train", driver.Get<Button>("btnTrainNetwork").Text);
                     Assert.Matches(new Regex(@"^\[\d{4}-\d\d-\d\d \d\d:\d\d:\d\d\] ERROR: Error on training data\r\nDETAILS: .+\r\n$"), File.ReadAllText(ErrorLog));
                 }
             }

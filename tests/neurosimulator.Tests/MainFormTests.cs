@@ -1,8 +1,8 @@
 using System.Drawing;
 using System.IO;
 using System.Text.RegularExpressions;
-using neuralnet;
 using System.Windows.Forms;
+using neuralnet;
 using Xunit;
 
 namespace neurosimulator.Tests
@@ -24,6 +24,7 @@ namespace neurosimulator.Tests
                 Assert.Equal("Output0", driver.Grid("dgvOutputs").Columns[0].Name);
             }
         }
+
         [Fact]
         public void NewShowsTheTabsAndTheDefaultCaptionRow()
         {

@@ -1000,6 +1000,7 @@ namespace neurosimulator
                     mnuLoadTrainedNetwork.Enabled = true;
                     mnuSave.Enabled = true;
                     mnuSaveAs.Enabled = true;
+                    mnuClose.Enabled = true;
                 }
                 catch (Exception ee)
                 {

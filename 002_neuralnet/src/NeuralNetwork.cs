@@ -219,8 +219,14 @@ namespace neuralnet
         {
             // FileMode.Create replaces any existing file.
             FileStream fs = new FileStream(fileName, FileMode.Create, FileAccess.Write, FileShare.None);
-            this.Save(fs);
-            fs.Close();
+            try
+            {
+                this.Save(fs);
+            }
+            finally
+            {
+                fs.Close();
+            }
         }
 
         public void Save(Stream stream)
@@ -232,10 +238,15 @@ namespace neuralnet
         public static NeuralNetwork Load(string fileName)
         {
             FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
-            NeuralNetwork net = NeuralNetwork.Load(fs);
-            fs.Close();
-
-            return net;
+            try
+            {
+                NeuralNetwork net = NeuralNetwork.Load(fs);
+                return net;
+            }
+            finally
+            {
+                fs.Close();
+            }
         }
 
         /// <summary>

@@ -362,6 +362,7 @@ namespace neurosimulator
             // The fill size and the fixed x columns (110, 219, 329) and bias y base (302) are tied
             // to the 440x303 panel size set in the designer.
             e.Graphics.FillRectangle(brush, 0, 0, 439, 302);
+            brush.Dispose();
 
             // paint input nodes
             for (int i = 0; i < numinputs2; i++)
@@ -906,7 +907,6 @@ namespace neurosimulator
             double learningRate = (double)this.numLearningRate.Value;
             double momentum = (double)this.numMomentum.Value;
             long maxIterations = (long)this.numMaxEpochs.Value;
-            double desiredError = Convert.ToDouble(this.txtDesiredError.Text);
 
             // A single button serves as both Train and Abort: this flag flips on each click. A
             // click while training is running takes the else branch and only requests the abort.
@@ -916,6 +916,7 @@ namespace neurosimulator
             {
                 try
                 {
+                    double desiredError = Convert.ToDouble(this.txtDesiredError.Text);
                     btnTrainNetwork.Text = "Abort";
                     trainingAborted = false;
 
@@ -968,10 +969,18 @@ namespace neurosimulator
 
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                SaveXML(saveFileDialog1.FileName);
-                currentFilename = saveFileDialog1.FileName;
-                modified = false;
-                this.Text = String.Format("{0} - Neuro simulator", Path.GetFileName(currentFilename));
+                try
+                {
+                    SaveXML(saveFileDialog1.FileName);
+                    currentFilename = saveFileDialog1.FileName;
+                    modified = false;
+                    this.Text = String.Format("{0} - Neuro simulator", Path.GetFileName(currentFilename));
+                }
+                catch (Exception ee)
+                {
+                    MessageBox.Show("Error on saving data", "Save error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    logger.WriteError("Error on saving data", ee.Message);
+                }
             }
         }
 
@@ -991,8 +1000,8 @@ namespace neurosimulator
             {
                 try
                 {
-                    currentFilename = openFileDialog1.FileName;
                     LoadXML(openFileDialog1.FileName);
+                    currentFilename = openFileDialog1.FileName;
                     this.Text = String.Format("{0} - Neuro simulator", Path.GetFileName(currentFilename));
                     modified = false;
 
@@ -1042,8 +1051,9 @@ namespace neurosimulator
                     }
 
                     // Inputs are scaled with the factors computed from the training data the last
-                    // time SetupData ran. Outputs are mapped back to the original scale before
-                    // they are shown.
+                    // time SetupData ran, or here if it has not run yet. Outputs are mapped back to
+                    // the original scale before they are shown.
+                    if (normalizationFactorsInput == null) SetupData();
                     MatrixRoutines.NormalizeInputs(inputs, normalizationFactorsInput);
 
                     outputs = network.Calculate(inputs);
@@ -1083,7 +1093,7 @@ namespace neurosimulator
         {
             // At least one row is kept in dgvOutputs, since it is the clone template for later
             // rows.
-            if (dgvOutputs.Rows.Count > 1) dgvOutputs.RowCount -= 1;
+            if (dgvOutputs.Rows.Count > 1) dgvOutputs.RowCount = Math.Max(1, dgvOutputs.RowCount - e.RowCount);
         }
 
         private void MnuNewClick(object sender, EventArgs e)
@@ -1122,6 +1132,7 @@ namespace neurosimulator
                 if (dr == DialogResult.Yes)
                 {
                     MnuSaveClick(this, null);
+                    if (modified) return;
                 }
                 else if (dr == DialogResult.Cancel)
                 {
@@ -1192,6 +1203,8 @@ namespace neurosimulator
                 if (dr == DialogResult.Yes)
                 {
                     MnuSaveClick(this, null);
+                    // A cancelled or failed save leaves the data modified, so the window stays.
+                    e.Cancel = modified;
                 }
                 else if (dr == DialogResult.Cancel)
                 {

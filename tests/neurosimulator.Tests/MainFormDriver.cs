@@ -39,6 +39,11 @@ namespace neurosimulator.Tests
             return (T)typeof(MainForm).GetField(field, Private).GetValue(Form);
         }
 
+        public void Set(string field, object value)
+        {
+            typeof(MainForm).GetField(field, Private).SetValue(Form, value);
+        }
+
         public object Call(string method, params object[] args)
         {
             try

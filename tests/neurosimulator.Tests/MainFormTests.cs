@@ -342,6 +342,12 @@ namespace neurosimulator.Tests
                     Assert.Equal(new[] { "Error on training data" }, driver.Messages);
                     Assert.Equal("Train", driver.Get<Button>("btnTrainNetwork").Text);
                     Assert.Matches(new Regex(@"^\[\d{4}-\d\d-\d\d \d\d:\d\d:\d\d\] ERROR: Error on training data\r\nDETAILS: .+\r\n$"), File.ReadAllText(ErrorLog));
+
+                    driver.Get<TextBox>("txtDesiredError").Text = "none";
+                    driver.Click("BtnTrainNetworkClick");
+
+                    Assert.Equal(new[] { "Error on training data", "Error on training data" }, driver.Messages);
+                    Assert.Equal("Train", driver.Get<Button>("btnTrainNetwork").Text);
                 }
             }
             finally
@@ -428,6 +434,17 @@ namespace neurosimulator.Tests
                 driver.Form.Close();
 
                 Assert.Equal(new[] { "Current data was modified. Save?", "Current data was modified. Save?" }, driver.Messages);
+                Assert.True(driver.Get<TabControl>("tabControl1").Visible);
+                Assert.False(driver.Form.IsDisposed);
+
+                // Yes with a save that fails keeps the document and the window as well.
+                driver.Set("currentFilename", Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "data.nsm"));
+                driver.Answer = DialogResult.Yes;
+                driver.Messages.Clear();
+                driver.Click("MnuCloseClick");
+                driver.Form.Close();
+
+                Assert.Equal(new[] { "Current data was modified. Save?", "Error on saving data", "Current data was modified. Save?", "Error on saving data" }, driver.Messages);
                 Assert.True(driver.Get<TabControl>("tabControl1").Visible);
                 Assert.False(driver.Form.IsDisposed);
 

@@ -60,25 +60,24 @@ namespace neuralnet
 
         /// <summary>
         /// Must follow net.Calculate on the same sample, since deltas use the neuron values it left
-        /// behind. Despite their names, hiddenDelta holds output-layer deltas and outDelta holds
-        /// hidden-layer deltas.
+        /// behind.
         /// </summary>
         private void Backpropagate(double[] targets, double learningrate, double momentum)
         {
             double change;
             double err;
 
-            double[] outDelta = MatrixRoutines.CreateVector(net.NumHidden - 1, 0);
-            double[] hiddenDelta = MatrixRoutines.CreateVector(net.NumOutputs, 0);
+            double[] hiddenDelta = MatrixRoutines.CreateVector(net.NumHidden - 1, 0);
+            double[] outputDelta = MatrixRoutines.CreateVector(net.NumOutputs, 0);
 
             // Calculate output deltas
             for (int i = 0; i < net.NumOutputs; i++)
             {
                 err = targets[i] - net.OutputNeurons[i];
-                hiddenDelta[i] = GetDerivative(net.OutputNeurons[i]) * err;
+                outputDelta[i] = GetDerivative(net.OutputNeurons[i]) * err;
             }
 
-            // Calculate input deltas
+            // Calculate hidden deltas
             for (int i = 0; i < net.NumHidden - 1; i++)
             {
                 err = 0;
@@ -86,10 +85,10 @@ namespace neuralnet
                 {
                     // Uses hidden-to-output weights before they are updated below, so this pass
                     // must run before the adjustment loops.
-                    err += hiddenDelta[j] * net.WeightsHiddenOutput[i, j];
+                    err += outputDelta[j] * net.WeightsHiddenOutput[i, j];
                 }
 
-                outDelta[i] = GetDerivative(net.HiddenNeurons[i]) * err;
+                hiddenDelta[i] = GetDerivative(net.HiddenNeurons[i]) * err;
             }
 
             // Adjust weights Hidden->Output
@@ -97,7 +96,7 @@ namespace neuralnet
             {
                 for (int j = 0; j < net.NumOutputs; j++)
                 {
-                    change = hiddenDelta[j] * net.HiddenNeurons[i];
+                    change = outputDelta[j] * net.HiddenNeurons[i];
                     // The stored change is the unscaled gradient, so momentum multiplies the raw
                     // previous change rather than the previous learning-rate-scaled step.
                     net.WeightsHiddenOutput[i, j] += (learningrate * change) + (momentum * changeHidden[i, j]);
@@ -110,7 +109,7 @@ namespace neuralnet
             {
                 for (int j = 0; j < net.NumHidden - 1; j++)
                 {
-                    change = outDelta[j] * net.InputNeurons[i];
+                    change = hiddenDelta[j] * net.InputNeurons[i];
                     net.WeightsInputHidden[i, j] += (learningrate * change) + (momentum * changeInput[i, j]);
                     changeInput[i, j] = change;
                 }

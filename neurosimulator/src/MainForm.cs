@@ -289,21 +289,21 @@ namespace neurosimulator
             Rectangle rect;
 
             int windowHeight = panArchitecture.Height;
-            int numinputs2 = numinputs;
-            int numhidden2 = numhidden;
-            int numoutputs2 = numoutputs;
+            int drawnInputs = numinputs;
+            int drawnHidden = numhidden;
+            int drawnOutputs = numoutputs;
             // At most 300 nodes per layer are drawn so the loops and spacing stay bounded. The
             // label below still shows the real counts.
             if (numinputs > 300)
-                numinputs2 = 300;
+                drawnInputs = 300;
             if (numhidden > 300)
-                numhidden2 = 300;
+                drawnHidden = 300;
             if (numoutputs > 300)
-                numoutputs2 = 300;
+                drawnOutputs = 300;
 
-            int[] x1ar = new int[numinputs2];
-            int[] x2ar = new int[numhidden2];
-            int[] x3ar = new int[numoutputs2];
+            int[] inputNodeBottom = new int[drawnInputs];
+            int[] hiddenNodeBottom = new int[drawnHidden];
+            int[] outputNodeBottom = new int[drawnOutputs];
 
             int nodeDim1 = 40;
             int nodeDim2 = 40;
@@ -312,14 +312,14 @@ namespace neurosimulator
             // Nodes are spaced evenly over the panel height. For example, a height of 303 with 2
             // nodes gives 303 / 3 = 101, placing nodes at y = 111 and 212 before the node size is
             // subtracted.
-            int inputDistance = windowHeight / (numinputs2 + 1);
-            int hidenDistance = windowHeight / (numhidden2 + 1);
-            int outputDistance = windowHeight / (numoutputs2 + 1);
+            int inputDistance = windowHeight / (drawnInputs + 1);
+            int hiddenDistance = windowHeight / (drawnHidden + 1);
+            int outputDistance = windowHeight / (drawnOutputs + 1);
 
-            int[] ar = new int[] { numinputs, numhidden, numoutputs };
+            int[] layerSizes = new int[] { numinputs, numhidden, numoutputs };
             // Node size depends on the largest of the uncapped layer counts: 40 px below 6, 30 px
             // below 8, and 20 px otherwise.
-            int max = MatrixRoutines.MaxIntValue(ar);
+            int max = MatrixRoutines.MaxIntValue(layerSizes);
 
             // set nodeDim1-3
             if (max < 6)
@@ -345,17 +345,17 @@ namespace neurosimulator
 
 
 
-            for (int i = 0; i < numinputs2; i++)
+            for (int i = 0; i < drawnInputs; i++)
             {
-                x1ar[i] = 10 + inputDistance * (i + 1);
+                inputNodeBottom[i] = 10 + inputDistance * (i + 1);
             }
-            for (int i = 0; i < numhidden2; i++)
+            for (int i = 0; i < drawnHidden; i++)
             {
-                x2ar[i] = 10 + hidenDistance * (i + 1);
+                hiddenNodeBottom[i] = 10 + hiddenDistance * (i + 1);
             }
-            for (int i = 0; i < numoutputs2; i++)
+            for (int i = 0; i < drawnOutputs; i++)
             {
-                x3ar[i] = 10 + outputDistance * (i + 1);
+                outputNodeBottom[i] = 10 + outputDistance * (i + 1);
             }
 
             SolidBrush brush = new SolidBrush(Color.White);
@@ -365,25 +365,25 @@ namespace neurosimulator
             brush.Dispose();
 
             // paint input nodes
-            for (int i = 0; i < numinputs2; i++)
+            for (int i = 0; i < drawnInputs; i++)
             {
-                innerInputNodes.Add(new Rectangle(110 - nodeDim1, x1ar[i] - nodeDim1, nodeDim1, nodeDim1));
+                innerInputNodes.Add(new Rectangle(110 - nodeDim1, inputNodeBottom[i] - nodeDim1, nodeDim1, nodeDim1));
                 rect = innerInputNodes[i];
                 e.Graphics.DrawEllipse(Pens.Green, rect);
             }
 
             // paint hidden nodes
-            for (int i = 0; i < numhidden2; i++)
+            for (int i = 0; i < drawnHidden; i++)
             {
-                innerHiddenNodes.Add(new Rectangle(219 - nodeDim2, x2ar[i] - nodeDim2, nodeDim2, nodeDim2));
+                innerHiddenNodes.Add(new Rectangle(219 - nodeDim2, hiddenNodeBottom[i] - nodeDim2, nodeDim2, nodeDim2));
                 rect = innerHiddenNodes[i];
                 e.Graphics.DrawEllipse(Pens.BlueViolet, rect);
             }
 
             // paint output nodes
-            for (int i = 0; i < numoutputs2; i++)
+            for (int i = 0; i < drawnOutputs; i++)
             {
-                innerOutputNodes.Add(new Rectangle(329 - nodeDim3, x3ar[i] - nodeDim3, nodeDim3, nodeDim3));
+                innerOutputNodes.Add(new Rectangle(329 - nodeDim3, outputNodeBottom[i] - nodeDim3, nodeDim3, nodeDim3));
                 rect = innerOutputNodes[i];
                 e.Graphics.DrawEllipse(Pens.Blue, rect);
             }
@@ -395,30 +395,30 @@ namespace neurosimulator
                 // lines fan out to the next layer.
                 e.Graphics.DrawRectangle(Pens.Red, 120, 302 - nodeDim1 - 10, nodeDim1, nodeDim1);
                 e.Graphics.DrawRectangle(Pens.Red, 229, 302 - nodeDim2 - 10, nodeDim2, nodeDim2);
-                for (int i = 0; i < numhidden2; i++)
+                for (int i = 0; i < drawnHidden; i++)
                 {
-                    e.Graphics.DrawLine(Pens.Black, 120 + nodeDim1, 302 - nodeDim1 / 2 - 10, 219 - nodeDim2, x2ar[i] - nodeDim2 / 2);
+                    e.Graphics.DrawLine(Pens.Black, 120 + nodeDim1, 302 - nodeDim1 / 2 - 10, 219 - nodeDim2, hiddenNodeBottom[i] - nodeDim2 / 2);
                 }
-                for (int i = 0; i < numoutputs2; i++)
+                for (int i = 0; i < drawnOutputs; i++)
                 {
-                    e.Graphics.DrawLine(Pens.Black, 229 + nodeDim2, 302 - nodeDim2 / 2 - 10, 329 - nodeDim2, x3ar[i] - nodeDim3 / 2);
+                    e.Graphics.DrawLine(Pens.Black, 229 + nodeDim2, 302 - nodeDim2 / 2 - 10, 329 - nodeDim2, outputNodeBottom[i] - nodeDim3 / 2);
                 }
             }
 
             // paint inputs to hidden nodes weights
-            for (int i = 0; i < numinputs2; i++)
+            for (int i = 0; i < drawnInputs; i++)
             {
-                for (int j = 0; j < numhidden2; j++)
+                for (int j = 0; j < drawnHidden; j++)
                 {
-                    e.Graphics.DrawLine(Pens.Black, 110, x1ar[i] - nodeDim1 / 2, 219 - nodeDim2, x2ar[j] - nodeDim2 / 2);
+                    e.Graphics.DrawLine(Pens.Black, 110, inputNodeBottom[i] - nodeDim1 / 2, 219 - nodeDim2, hiddenNodeBottom[j] - nodeDim2 / 2);
                 }
             }
             // paint hidden to output nodes weights
-            for (int i = 0; i < numhidden2; i++)
+            for (int i = 0; i < drawnHidden; i++)
             {
-                for (int j = 0; j < numoutputs2; j++)
+                for (int j = 0; j < drawnOutputs; j++)
                 {
-                    e.Graphics.DrawLine(Pens.Black, 219, x2ar[i] - nodeDim2 / 2, 329 - nodeDim3, x3ar[j] - nodeDim3 / 2);
+                    e.Graphics.DrawLine(Pens.Black, 219, hiddenNodeBottom[i] - nodeDim2 / 2, 329 - nodeDim3, outputNodeBottom[j] - nodeDim3 / 2);
                 }
             }
 

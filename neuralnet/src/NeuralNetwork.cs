@@ -199,7 +199,7 @@ namespace neuralnet
 
             for (int k = 0; k < dataset.dataSet.Count; k++)
             {
-                d = (DataEntry)dataset.dataSet[k];
+                d = dataset.dataSet[k];
                 Calculate(d.pattern);
                 for (int i = 0; i < numOutputs; i++)
                 {
@@ -240,8 +240,7 @@ namespace neuralnet
             FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
             try
             {
-                NeuralNetwork net = NeuralNetwork.Load(fs);
-                return net;
+                return NeuralNetwork.Load(fs);
             }
             finally
             {

@@ -144,9 +144,8 @@ namespace neuralnet
             // Reset only here; the value reported by training comes from GetSetMSE after the
             // epoch.
             mse = 0;
-            foreach (var dataEntry in dataSetList)
+            foreach (DataEntry entry in dataSetList)
             {
-                DataEntry entry = dataEntry;
                 inputs = entry.pattern;
                 targets = entry.target;
 

@@ -13,11 +13,9 @@ namespace neurosimulator.routines
         {
             // Starting at 0 means an empty or all-zero array returns 0, never a negative value.
             double max = 0;
-            double val;
 
-            foreach (double t in values)
+            foreach (double val in values)
             {
-                val = t;
                 if (Math.Abs(val) > max)
                 {
                     max = Math.Abs(val);
@@ -104,9 +102,8 @@ namespace neurosimulator.routines
         public static void NormalizeData(double[][] data,
             int numinputs, int numoutputs, double[] xValues, double[] yValues)
         {
-            // calculate number of rows and columns of data array
+            // calculate number of rows of data array
             int numrows = data.Length;
-            _ = data[0].Length;
             // now normalize the inputs
 
             for (int i = 0; i < numrows; i++)
